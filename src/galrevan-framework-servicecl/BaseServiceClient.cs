@@ -1,6 +1,4 @@
-using System.Net.Http.Headers;
 using GALREVAN.Framework.ServiceClient.Configs;
-using RestSharp;
 
 namespace GALREVAN.Framework.ServiceClient;
 
